@@ -7,10 +7,10 @@ using System.Runtime.InteropServices;
 using System.Security;
 using Microsoft.Win32;
 
-using Aspose.Email.Storage.Pst;
+using Aspose.Email.Outlook.Pst;
 using System.Collections;
-using Aspose.Email.Mapi;
-using MailMapi = Aspose.Email.Mapi;
+using Aspose.Email.Outlook;
+using MailMapi = Aspose.Email.Outlook;
 using Aspose.Email;
 
 namespace SplitPstGardeLio
@@ -86,9 +86,9 @@ namespace SplitPstGardeLio
             // exists, so nothing that builds a control may be moved above it.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            // Blocks until MainForm closes. The static settings below stay alive for the whole run
+            // Blocks until SplitFirstForm closes. The static settings below stay alive for the whole run
             // and are shared by every form.
-            Application.Run(new MainForm());
+            Application.Run(new SplitFirstForm());
         }
 
         /// <summary>
@@ -1019,6 +1019,40 @@ namespace SplitPstGardeLio
             set
             {
                 _DDate = value;
+            }
+        }
+    }
+
+    /// <summary>
+    /// One entry of the folder list: the text shown and the folder's full path as its value.
+    /// </summary>
+    public class ComboboxItem
+    {
+        private string _Text;
+
+        private object _Value;
+
+        public string Text
+        {
+            get
+            {
+                return _Text;
+            }
+            set
+            {
+                _Text = value;
+            }
+        }
+
+        public object Value
+        {
+            get
+            {
+                return _Value;
+            }
+            set
+            {
+                _Value = value;
             }
         }
     }
