@@ -150,6 +150,8 @@ namespace SplitPstGardeLio
                 // Removes the "All Folders" item added by the designer, so the only such entry is
                 // the one FillGridview adds at index 0.
                 drpFolder.Items.Clear();
+                openFileDialog1.ShowDialog();
+                Program.GlobalPSTName = openFileDialog1.FileName;
                 // The folder list is filled on a background thread so the form can show while the
                 // PST is read. SetGridView marshals each add to the UI thread.
                 System.Threading.Thread th = new System.Threading.Thread(FillGridview);
@@ -419,6 +421,7 @@ namespace SplitPstGardeLio
                         Program.ContactsAddedType = "Latest";
                     else if (rdContactsIgnore.Checked)
                         Program.ContactsAddedType = "Ignore";
+                    IsIgnoreDeletedYear = chkIgnoreDeletedYear.Checked;
 
                     exportthread = new System.Threading.Thread(() => SplitByYear());
 
@@ -832,7 +835,7 @@ namespace SplitPstGardeLio
                     {
                         if (IsIgnoreDeletedYear)
                         {
-                            if (folder == "Deleted Items")
+                            if (folder == "\\Deleted Items")
                                 continue;
                         }
                     }
@@ -961,7 +964,7 @@ namespace SplitPstGardeLio
                                 PSTName ptna = listPst.Find(p => p.year == year);
 
                                 pss = PersonalStorage.FromFile(ptna.FileName);
-                                FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
+                                FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
                                 destFolder.AddMapiMessageItem(mCal);
                             }
@@ -1004,7 +1007,7 @@ namespace SplitPstGardeLio
                                 PSTName ptna = listPst.Find(p => p.year == year);
 
                                 pss = PersonalStorage.FromFile(ptna.FileName);
-                                FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
+                                FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
                                 destFolder.AddMapiMessageItem(mCal);
                             }
@@ -1044,7 +1047,7 @@ namespace SplitPstGardeLio
                                 PSTName ptna = listPst.Find(p => p.year == year);
 
                                 pss = PersonalStorage.FromFile(ptna.FileName);
-                                FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
+                                FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
                                 destFolder.AddMapiMessageItem(mCal);
                             }
@@ -1084,7 +1087,7 @@ namespace SplitPstGardeLio
                                 PSTName ptna = listPst.Find(p => p.year == year);
 
                                 pss = PersonalStorage.FromFile(ptna.FileName);
-                                FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
+                                FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
                                 destFolder.AddMapiMessageItem(mCal);
                             }
@@ -1148,7 +1151,7 @@ namespace SplitPstGardeLio
                                 }
 
                                 pss = PersonalStorage.FromFile(ptna.FileName);
-                                FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
+                                FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
                                 destFolder.AddMessage(message);
                             }
