@@ -12,7 +12,7 @@ namespace Aspose.Email.Outlook
 
         internal MapiMessage(XElement element)
         {
-            Element = new XElement(element);
+            Element = element;
         }
 
         public DateTime DeliveryTime { get { return Date("DeliveryTime"); } }
