@@ -62,8 +62,8 @@ namespace SplitPstGardeLio
         private int MAXYEAR = 0;
 
         /// <summary>
-        /// Filled by AddPSTYear and kept for the form's lifetime. A later year split in the same
-        /// session finds these entries and writes into the same files.
+        /// Filled by AddPSTYear and cleared by btnSplitNow_Click, so each year split writes its
+        /// own files.
         /// </summary>
         List<PSTName> listPst = new List<PSTName>();
         private bool IsIgnoreDeletedYear = false;
@@ -380,8 +380,11 @@ namespace SplitPstGardeLio
         {
             try
             {
+                if (exportthread != null && exportthread.IsAlive)
+                    return;
                 listBox1.Items.Clear();
                 count = 0;
+                listPst.Clear();
 
                 bool isValid = PreMethod();
                 if (!isValid)
@@ -735,8 +738,8 @@ namespace SplitPstGardeLio
                     }
                     else
                     {
-                       // In the default branch the inner catch swallows a failed extract or add,
-                       // so the item is counted even when it was not copied.
+                       // In the default branch a failed extract or add skips the item, so it is
+                       // not counted.
                        try
                         {
                             MapiMessage message = null;
@@ -746,7 +749,7 @@ namespace SplitPstGardeLio
                                 fInfo.AddMessage(message);
                             }
                             catch
-                            { }
+                            { continue; }
 
                             int count1 = ++count;
                             if (count1 == 1)

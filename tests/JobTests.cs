@@ -178,6 +178,22 @@ namespace SplitPstGardeLio.Tests
         }
 
         [Fact]
+        public void SplitByYearAgainIntoAnotherDirectoryWritesTheSameFilesThere()
+        {
+            string first = NewDirectory(), second = NewDirectory();
+            using (SplitFirstForm form = LoadedForm())
+            {
+                Field<RadioButton>(form, "rdYear").Checked = true;
+                Field<TextBox>(form, "txtFolder").Text = first;
+                Click(form, "btnSplitNow_Click");
+                Field<TextBox>(form, "txtFolder").Text = second;
+                Assert.Equal(DemoNotice, Click(form, "btnSplitNow_Click"));
+            }
+            Assert.Equal(4, Files(second).Count);
+            Assert.Equal(Files(first).ToDictionary(f => f.Key, f => Items(f.Value)), Files(second).ToDictionary(f => f.Key, f => Items(f.Value)));
+        }
+
+        [Fact]
         public void SplitBySizeOnlyShowsTheFullVersionNotice()
         {
             string dir = NewDirectory();
