@@ -3,15 +3,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using System.Runtime.InteropServices;
-using System.Security;
-using Microsoft.Win32;
-
-using Aspose.Email.Outlook.Pst;
 using System.Collections;
-using Aspose.Email.Outlook;
-using MailMapi = Aspose.Email.Outlook;
-using Aspose.Email;
 
 namespace SplitPstGardeLio
 {
