@@ -10,13 +10,13 @@ namespace SplitPstGardeLio
     static class Program
     {
         /// <summary>
-        /// Wraps the private field ConnectedContactsAdded. Unlike the other string settings, that
+        /// Wraps the private field _ContactsAddedType. Unlike the other string settings, that
         /// field starts as null, not string.Empty, so readers must allow for null until it is set.
         /// </summary>
         public static string ContactsAddedType
         {
-            get { return ConnectedContactsAdded; }
-            set { ConnectedContactsAdded = value; }
+            get { return _ContactsAddedType; }
+            set { _ContactsAddedType = value; }
         }
         public static string GlobalPSTName = string.Empty;
 
@@ -41,8 +41,8 @@ namespace SplitPstGardeLio
         public static string SelectedFolder = string.Empty;
 
         /// <summary>
-        /// StartYear and EndYear both stay at 0 until set. The shown code does nothing to keep
-        /// StartYear at or below EndYear.
+        /// StartYear and EndYear both stay at 0 until set. Nothing here keeps StartYear at or
+        /// below EndYear.
         /// </summary>
         public static int StartYear = 0;
 
@@ -54,7 +54,7 @@ namespace SplitPstGardeLio
         /// </summary>
         public static DateTime? SplitDate;
         #endregion
-        private static string ConnectedContactsAdded;
+        private static string _ContactsAddedType;
 
         /// <summary>
         /// These lists are untyped ArrayLists, so every read needs a cast. They are not
