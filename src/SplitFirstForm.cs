@@ -212,7 +212,6 @@ namespace SplitPstGardeLio
                     else
                         strFolder = fInfo.DisplayName;
 
-                    int itemCount = fInfo.ContentCount;
                     SetGridView(strFolder, fInfo.RetrieveFullPath());
                     
                     if (fInfo.HasSubFolders)
@@ -241,7 +240,6 @@ namespace SplitPstGardeLio
 
                 foreach (FolderInfo fInfo in SFolder.GetSubFolders())
                 {
-                    int itemCount = fInfo.ContentCount;
                     SetGridView(SPAce + "***" + fInfo.DisplayName, fInfo.RetrieveFullPath());
 
                     if (fInfo.HasSubFolders)
@@ -582,7 +580,7 @@ namespace SplitPstGardeLio
                 // "\Inbox\Work" gives "Inbox-Work" and the file TargetLocation\Inbox-Work.pst.
                 for (int i = 1; i < fArr.Length; i++)
                 {
-                    string Folder = fArr[i].ToString();
+                    string Folder = fArr[i];
                     if (SourceFolder == null)
                         SourceFolder = fInfo;
                     
@@ -908,7 +906,7 @@ namespace SplitPstGardeLio
             // returned.
             for (int i = 1; i < fArr.Length; i++)
             {
-                string Folder = fArr[i].ToString();
+                string Folder = fArr[i];
                 if (SourceFolder == null)
                     SourceFolder = fInfo;
 
