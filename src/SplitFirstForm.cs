@@ -662,9 +662,9 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiCalendar contact = (MapiCalendar)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            MapiCalendar calendar = (MapiCalendar)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
 
-                            fInfo.AddMapiMessageItem(contact);
+                            fInfo.AddMapiMessageItem(calendar);
                             int count1 = ++count;
                             if (count1 == 1)
                                 SetSubMessage(count1.ToString() + " message processed");
@@ -681,9 +681,9 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiTask contact = (MapiTask)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            MapiTask task = (MapiTask)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
 
-                            fInfo.AddMapiMessageItem(contact);
+                            fInfo.AddMapiMessageItem(task);
                             int count1 = ++count;
                             if (count1 == 1)
                                 SetSubMessage(count1.ToString() + " message processed");
@@ -700,9 +700,9 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiNote contact = (MapiNote)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            MapiNote note = (MapiNote)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
 
-                            fInfo.AddMapiMessageItem(contact);
+                            fInfo.AddMapiMessageItem(note);
                             int count1 = ++count;
                             if (count1 == 1)
                                 SetSubMessage(count1.ToString() + " message processed");
@@ -719,9 +719,9 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiJournal contact = (MapiJournal)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            MapiJournal journal = (MapiJournal)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
 
-                            fInfo.AddMapiMessageItem(contact);
+                            fInfo.AddMapiMessageItem(journal);
                             int count1 = ++count;
                             if (count1 == 1)
                                 SetSubMessage(count1.ToString() + " message processed");
@@ -947,11 +947,11 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiCalendar mCal = (MapiCalendar)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            MapiCalendar calendar = (MapiCalendar)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
                             // The year comes from a different date per type: StartDate for
                             // calendar items and tasks, CreationDate for notes, and StartTime for
                             // journal entries.
-                            int year = mCal.StartDate.Year;
+                            int year = calendar.StartDate.Year;
 
                             AddPSTYear(year,SourcePST);
 
@@ -967,7 +967,7 @@ namespace SplitPstGardeLio
                                 pss = PersonalStorage.FromFile(ptna.FileName);
                                 FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
-                                destFolder.AddMapiMessageItem(mCal);
+                                destFolder.AddMapiMessageItem(calendar);
                             }
                             catch
                             { }
@@ -997,8 +997,8 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiTask mCal = (MapiTask)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
-                            int year = mCal.StartDate.Year;
+                            MapiTask task = (MapiTask)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            int year = task.StartDate.Year;
 
                             AddPSTYear(year, SourcePST);
 
@@ -1010,7 +1010,7 @@ namespace SplitPstGardeLio
                                 pss = PersonalStorage.FromFile(ptna.FileName);
                                 FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
-                                destFolder.AddMapiMessageItem(mCal);
+                                destFolder.AddMapiMessageItem(task);
                             }
                             catch
                             { }
@@ -1037,8 +1037,8 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiNote mCal = (MapiNote)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
-                            int year = mCal.CreationDate.Year;
+                            MapiNote note = (MapiNote)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            int year = note.CreationDate.Year;
 
                             AddPSTYear(year, SourcePST);
 
@@ -1050,7 +1050,7 @@ namespace SplitPstGardeLio
                                 pss = PersonalStorage.FromFile(ptna.FileName);
                                 FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
-                                destFolder.AddMapiMessageItem(mCal);
+                                destFolder.AddMapiMessageItem(note);
                             }
                             catch
                             { }
@@ -1077,8 +1077,8 @@ namespace SplitPstGardeLio
                     {
                         try
                         {
-                            MapiJournal mCal = (MapiJournal)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
-                            int year = mCal.StartTime.Year;
+                            MapiJournal journal = (MapiJournal)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            int year = journal.StartTime.Year;
 
                             AddPSTYear(year, SourcePST);
 
@@ -1090,7 +1090,7 @@ namespace SplitPstGardeLio
                                 pss = PersonalStorage.FromFile(ptna.FileName);
                                 FolderInfo destFolder = getFolderInfo(pss, SourceFolder.RetrieveFullPath());
 
-                                destFolder.AddMapiMessageItem(mCal);
+                                destFolder.AddMapiMessageItem(journal);
                             }
                             catch
                             { }
@@ -1212,7 +1212,7 @@ namespace SplitPstGardeLio
                     try
                     {
                         {
-                            MapiContact mCal = (MapiContact)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
+                            MapiContact contact = (MapiContact)SourcePST.ExtractMessage(minfo).ToMapiMessageItem();
 
                             // "Ignore" matches neither branch, so contacts are counted but written
                             // nowhere.
@@ -1233,7 +1233,7 @@ namespace SplitPstGardeLio
                                     pss = PersonalStorage.FromFile(ptna.FileName);
                                     FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
 
-                                    destFolder.AddMapiMessageItem(mCal);
+                                    destFolder.AddMapiMessageItem(contact);
                                 }
                                 catch
                                 { }
@@ -1267,7 +1267,7 @@ namespace SplitPstGardeLio
                                         pss = PersonalStorage.FromFile(ptna.FileName);
                                         FolderInfo destFolder = pss.RootFolder.GetSubFolder(SourceFolder.DisplayName);
 
-                                        destFolder.AddMapiMessageItem(mCal);
+                                        destFolder.AddMapiMessageItem(contact);
                                     }
                                     catch
                                     { }
