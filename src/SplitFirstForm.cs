@@ -234,13 +234,13 @@ namespace SplitPstGardeLio
                 // Display indent is eight spaces per level plus a "***" marker, so level 2 gets 16
                 // spaces. It affects only the text; the value keeps the real path.
                 string strAdd = "        ";
-                string SPAce = string.Empty;
+                string indent = string.Empty;
                 for (int i = 1; i <= level; i++)
-                    SPAce += strAdd;
+                    indent += strAdd;
 
                 foreach (FolderInfo fInfo in SFolder.GetSubFolders())
                 {
-                    SetGridView(SPAce + "***" + fInfo.DisplayName, fInfo.RetrieveFullPath());
+                    SetGridView(indent + "***" + fInfo.DisplayName, fInfo.RetrieveFullPath());
 
                     if (fInfo.HasSubFolders)
                     {
@@ -619,7 +619,7 @@ namespace SplitPstGardeLio
         {
             try
             {
-                string fileNameFolder = UpperBoth(fInfo.DisplayName);
+                string fileNameFolder = ToTitleCase(fInfo.DisplayName);
                 string DriveFile = returnFileName(fileName);
                 SetMessage("Processing " + DriveFile + "  [" + fileNameFolder + "]");
 
@@ -920,7 +920,7 @@ namespace SplitPstGardeLio
             try
             {
                 
-                string fileNameFolder = UpperBoth(SourceFolder.DisplayName);
+                string fileNameFolder = ToTitleCase(SourceFolder.DisplayName);
 
                 string DriveFile = returnFileName(fileName);
                 SetMessage("Processing " + DriveFile + "  [" + fileNameFolder + "]");
@@ -1188,7 +1188,7 @@ namespace SplitPstGardeLio
         {
             // There is no try block here. An exception propagates to the caller's catch in
             // SplitPSTFolderYear.
-            string fileNameFolder = UpperBoth(SourceFolder.DisplayName);
+            string fileNameFolder = ToTitleCase(SourceFolder.DisplayName);
 
             string DriveFile = returnFileName(fileName);
             SetMessage("Processing " + DriveFile + "  [" + fileNameFolder + "]");
@@ -1338,7 +1338,7 @@ namespace SplitPstGardeLio
                 return TextToHash;
             }
         }
-        private string UpperBoth(string text)
+        private string ToTitleCase(string text)
         {
             try
             {
@@ -1441,7 +1441,7 @@ namespace SplitPstGardeLio
                         // Items", to find a predefined folder whose stored name differs in case
                         // from the source.
                         if (fInfo1 == null)
-                            fInfo1 = TargetPSTGlobal.RootFolder.GetSubFolder(UpperBoth(fInfo.DisplayName));
+                            fInfo1 = TargetPSTGlobal.RootFolder.GetSubFolder(ToTitleCase(fInfo.DisplayName));
 
                         if (fInfo.HasSubFolders)
                             AddSubFolderPST(fInfo, fInfo1);
