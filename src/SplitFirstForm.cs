@@ -790,7 +790,7 @@ namespace SplitPstGardeLio
                 // repeated runs into the same output directory from colliding. The name is built
                 // before the duplicate check below and is discarded if the year already has a
                 // file.
-                string filenex = Program.TargetLocation + "\\Year_" + year.ToString()+"_"+ Guid.NewGuid().ToString().Substring(0,4).Trim() +".pst";
+                string fileName = Program.TargetLocation + "\\Year_" + year.ToString()+"_"+ Guid.NewGuid().ToString().Substring(0,4).Trim() +".pst";
                 // At most one file is created per year. A year that is already in listPst returns
                 // here before any file is created.
                 PSTName ptna = listPst.Find(p => p.year == year);
@@ -801,13 +801,13 @@ namespace SplitPstGardeLio
                 // CreateFoldersPST leaves the new year file open in TargetPSTGlobal. It is
                 // disposed just below so that each item can later reopen the file through
                 // PersonalStorage.FromFile.
-                CreateFoldersPST(SourcePST, "Year", filenex);
+                CreateFoldersPST(SourcePST, "Year", fileName);
 
-                PSTName pss = new PSTName();
-                pss.FileName = filenex;
-                pss.year = year ;
+                PSTName pstName = new PSTName();
+                pstName.FileName = fileName;
+                pstName.year = year ;
 
-                listPst.Add(pss);
+                listPst.Add(pstName);
 
                 try
                 {
